@@ -1,4 +1,4 @@
-// Each argument is a frame: x,y holds Mouse0 at screen point (x, y), x,y,up holds none; off and on toggle the mover.
+// Each argument is a frame: x,y holds Mouse0 at (x, y), x,y,up holds none; off and on toggle the mover.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.AI;

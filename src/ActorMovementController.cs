@@ -40,8 +40,8 @@ public class ActorMovementController : MonoBehaviour {
 
 			//process all incoming orders
 			if(actorInput && actorInput.WantsToMove) {
-				// Runs every frame the button is held, so the path is re-planned toward the latest
-				// point.
+				// Runs every frame the button is held over ground, so the path is re-planned toward
+				// the latest point.
 				_agent.SetDestination(actorInput.MovePoint);
 			}
 

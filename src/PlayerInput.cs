@@ -31,6 +31,8 @@ public class PlayerInput : ActorInput {
 			if(Physics.Raycast(mouseRay, out hitData, 200f)) {
 
 				MovePoint = hitData.point;
+			} else {
+				WantsToMove = false;
 			}
 		}
 

@@ -80,7 +80,7 @@ namespace UnityEngine {
 namespace UnityEngine.AI {
 
 	public class NavMeshAgent {
-		public Vector3 destination;
+		public Vector3? destination;
 
 		public void SetDestination (Vector3 target) {
 			destination = target;
